@@ -1,0 +1,7 @@
+using System.Windows;
+
+namespace DockManagerTesting {
+    
+    public partial class App : Application {
+    }
+}
