@@ -22,8 +22,7 @@ namespace DockManagerTesting.Properties {
         internal static global::System.Resources.ResourceManager ResourceManager {
             get {
                 if (object.ReferenceEquals(resourceMan, null)) {
-                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("DockManagerTesting.Properties.Resources", typeof(Resources).Assembly);
-                    resourceMan = temp;
+                    resourceMan = new global::System.Resources.ResourceManager("DockManagerTesting.Properties.Resources", typeof(Resources).Assembly);
                 }
                 return resourceMan;
             }
